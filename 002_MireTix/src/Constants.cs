@@ -1,0 +1,11 @@
+namespace MireTix
+{
+    /// <summary>
+    /// Paths here omit the hive; callers open them under a root key.
+    /// </summary>
+    public class Constants
+    {
+        ///<summary>Key to root of OneDriver Explorer in CLSID tree</summary>
+        public const string OneDriveExplorerTree = @"CLSID\{018D5C66-4533-4307-9B53-224DE2ED1FE6}";
+    }
+}
