@@ -40,8 +40,7 @@ namespace Tests
         }
 
         private static void Click(FormMain form, string button) {
-            var field = typeof(FormMain).GetField(button, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            ((Button)field.GetValue(form)).PerformClick();
+            ((Button)form.Controls[button]).PerformClick();
         }
 
         private static string Text(FormMain form) {
