@@ -16,6 +16,7 @@ namespace Tests
         private readonly string ranFile = Path.GetTempFileName();
 
         public FormMainTests() {
+            Registry.CurrentUser.DeleteSubKey(Constants.OneDriveUninstallUser, false);
             File.Delete(JobFile);
             File.Delete(this.ranFile);
         }
@@ -27,7 +28,6 @@ namespace Tests
         }
 
         private FormMain Show(string uninstallString) {
-            Registry.CurrentUser.DeleteSubKey(Constants.OneDriveUninstallUser, false);
             if (uninstallString != null) {
                 using (var key = Registry.CurrentUser.CreateSubKey(Constants.OneDriveUninstallUser)) {
                     key.SetValue("UninstallString", uninstallString);
