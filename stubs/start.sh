@@ -9,4 +9,4 @@ cat > "$key/values.xml" <<XML
 <value name="UninstallString" type="string">$root/stubs/OneDriveSetup.sh /uninstall /peruser</value>
 </values>
 XML
-exec mono "$root/001_PelbeRo/bin/Debug/net48/PelbeRo.exe"
+exec mono "$root/PelbeRo/bin/Debug/net48/PelbeRo.exe"
