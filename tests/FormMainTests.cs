@@ -57,7 +57,7 @@ namespace Tests
         [Fact]
         public void CreateJsonWritesPathAndArguments() {
             using (var form = this.Show("/opt/OneDriveSetup.sh /uninstall /peruser")) {
-                Click(form, "brnCreateJson");
+                Click(form, "btnCreateJson");
                 Assert.Equal("{\"Command\":\"/opt/OneDriveSetup.sh\",\"Arguments\":\"/uninstall /peruser\"}", File.ReadAllText(JobFile));
             }
         }
@@ -78,7 +78,7 @@ namespace Tests
         public void WithoutUninstallCommandNothingIsWritten() {
             using (var form = this.Show(null)) {
                 Assert.Equal("", Text(form));
-                Click(form, "brnCreateJson");
+                Click(form, "btnCreateJson");
                 Click(form, "btnUninstall");
                 Assert.False(File.Exists(JobFile));
             }

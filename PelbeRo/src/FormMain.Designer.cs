@@ -27,7 +27,7 @@ namespace PelbeRo
         private void InitializeComponent() {
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.btnUninstall = new System.Windows.Forms.Button();
-            this.brnCreateJson = new System.Windows.Forms.Button();
+            this.btnCreateJson = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // textBox1
@@ -47,22 +47,22 @@ namespace PelbeRo
             this.btnUninstall.UseVisualStyleBackColor = true;
             this.btnUninstall.Click += new System.EventHandler(this.btnUninstall_Click);
             // 
-            // brnCreateJson
+            // btnCreateJson
             // 
-            this.brnCreateJson.Location = new System.Drawing.Point(886, 345);
-            this.brnCreateJson.Name = "brnCreateJson";
-            this.brnCreateJson.Size = new System.Drawing.Size(75, 23);
-            this.brnCreateJson.TabIndex = 2;
-            this.brnCreateJson.Text = "CreateJson";
-            this.brnCreateJson.UseVisualStyleBackColor = true;
-            this.brnCreateJson.Click += new System.EventHandler(this.brnCreateJson_Click);
+            this.btnCreateJson.Location = new System.Drawing.Point(886, 345);
+            this.btnCreateJson.Name = "btnCreateJson";
+            this.btnCreateJson.Size = new System.Drawing.Size(75, 23);
+            this.btnCreateJson.TabIndex = 2;
+            this.btnCreateJson.Text = "CreateJson";
+            this.btnCreateJson.UseVisualStyleBackColor = true;
+            this.btnCreateJson.Click += new System.EventHandler(this.btnCreateJson_Click);
             // 
             // FormMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1117, 412);
-            this.Controls.Add(this.brnCreateJson);
+            this.Controls.Add(this.btnCreateJson);
             this.Controls.Add(this.btnUninstall);
             this.Controls.Add(this.textBox1);
             this.Margin = new System.Windows.Forms.Padding(2);

@@ -12,7 +12,7 @@ namespace PelbeRo
     {
         private TextBox textBox1;
         private Button btnUninstall;
-        private Button brnCreateJson;
+        private Button btnCreateJson;
 
         public FormMain() {
             this.InitializeComponent();
@@ -81,7 +81,7 @@ namespace PelbeRo
             }
         }
 
-        private void brnCreateJson_Click(object sender, EventArgs e) {
+        private void btnCreateJson_Click(object sender, EventArgs e) {
             var UninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
 
             if (string.IsNullOrEmpty(UninstallString)) {
