@@ -22,39 +22,39 @@ namespace PelbeRo
         }
 
         private void FormMain_Shown(object sender, EventArgs e) {
-            var UninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
+            var uninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
             this.textBox1.Text = WindowsRegistry.GetOneDriveUninstallStringUser();
 
-            SendToLog("Uninstall string: " + UninstallString);
+            SendToLog("Uninstall string: " + uninstallString);
 
             var exePath = HelperFunctions.ExtractPathFromCommandLine(this.textBox1.Text);
         }
 
         private void btnUninstall_Click(object sender, EventArgs e) {
-            var UninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
+            var uninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
 
             // A null or empty string is only logged; nothing is parsed, written or run.
-            if (string.IsNullOrEmpty(UninstallString)) {
-                SendToLog("OneDrive uninstall string: " + UninstallString);
+            if (string.IsNullOrEmpty(uninstallString)) {
+                SendToLog("OneDrive uninstall string: " + uninstallString);
 
                 return;
             }
 
-            SendToLog("OneDrive uninstall string: " + UninstallString);
+            SendToLog("OneDrive uninstall string: " + uninstallString);
 
-            var command2 = HelperFunctions.ExtractPathFromCommandLine(UninstallString);
+            var path = HelperFunctions.ExtractPathFromCommandLine(uninstallString);
 
-            SendToLog("Path: " + command2);
+            SendToLog("Path: " + path);
 
             // The arguments are split off using the path extracted just before, so these two calls
             // must stay in this order.
-            var arguments2 = HelperFunctions.ExtractArgumentsFromCommandLine(UninstallString, command2);
+            var arguments = HelperFunctions.ExtractArgumentsFromCommandLine(uninstallString, path);
 
-            SendToLog("Args: " + arguments2);
+            SendToLog("Args: " + arguments);
 
             CustomCommand command = new CustomCommand() {
-                Command = HelperFunctions.ExtractPathFromCommandLine(UninstallString),
-                Arguments = HelperFunctions.ExtractArgumentsFromCommandLine(UninstallString, HelperFunctions.ExtractPathFromCommandLine(UninstallString)),
+                Command = HelperFunctions.ExtractPathFromCommandLine(uninstallString),
+                Arguments = HelperFunctions.ExtractArgumentsFromCommandLine(uninstallString, HelperFunctions.ExtractPathFromCommandLine(uninstallString)),
             };
 
             string json = JsonConvert.SerializeObject(command);
@@ -71,7 +71,7 @@ namespace PelbeRo
                 // The command runs only after job.json is written, so a failed directory create or
                 // file write skips the uninstall. The " /silent" switch is appended to whatever
                 // arguments the registry string already carried.
-                var exitCode = WindowsProcess.ExecuteCommand(command2, arguments2 + " /silent");
+                var exitCode = WindowsProcess.ExecuteCommand(path, arguments + " /silent");
 
                 SendToLog(string.Format("UninstallOneDrive: {0}", exitCode));
 
@@ -82,27 +82,27 @@ namespace PelbeRo
         }
 
         private void btnCreateJson_Click(object sender, EventArgs e) {
-            var UninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
+            var uninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
 
-            if (string.IsNullOrEmpty(UninstallString)) {
-                SendToLog("OneDrive uninstall string: " + UninstallString);
+            if (string.IsNullOrEmpty(uninstallString)) {
+                SendToLog("OneDrive uninstall string: " + uninstallString);
 
                 return;
             }
 
-            SendToLog("OneDrive uninstall string: " + UninstallString);
+            SendToLog("OneDrive uninstall string: " + uninstallString);
 
-            var command2 = HelperFunctions.ExtractPathFromCommandLine(UninstallString);
+            var path = HelperFunctions.ExtractPathFromCommandLine(uninstallString);
 
-            SendToLog("Path: " + command2);
+            SendToLog("Path: " + path);
 
-            var arguments2 = HelperFunctions.ExtractArgumentsFromCommandLine(UninstallString, command2);
+            var arguments = HelperFunctions.ExtractArgumentsFromCommandLine(uninstallString, path);
 
-            SendToLog("Args: " + arguments2);
+            SendToLog("Args: " + arguments);
 
             CustomCommand command = new CustomCommand() {
-                Command = command2,
-                Arguments = arguments2,
+                Command = path,
+                Arguments = arguments,
             };
 
             string json = JsonConvert.SerializeObject(command);
