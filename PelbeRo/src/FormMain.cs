@@ -23,11 +23,9 @@ namespace PelbeRo
 
         private void FormMain_Shown(object sender, EventArgs e) {
             var uninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
-            this.textBox1.Text = WindowsRegistry.GetOneDriveUninstallStringUser();
+            this.textBox1.Text = uninstallString;
 
             SendToLog("Uninstall string: " + uninstallString);
-
-            var exePath = HelperFunctions.ExtractPathFromCommandLine(this.textBox1.Text);
         }
 
         private void btnUninstall_Click(object sender, EventArgs e) {
@@ -53,8 +51,8 @@ namespace PelbeRo
             SendToLog("Args: " + arguments);
 
             CustomCommand command = new CustomCommand() {
-                Command = HelperFunctions.ExtractPathFromCommandLine(uninstallString),
-                Arguments = HelperFunctions.ExtractArgumentsFromCommandLine(uninstallString, HelperFunctions.ExtractPathFromCommandLine(uninstallString)),
+                Command = path,
+                Arguments = arguments,
             };
 
             string json = JsonConvert.SerializeObject(command);
@@ -66,7 +64,7 @@ namespace PelbeRo
                     Directory.CreateDirectory(@"c:\Milero");
                 }
 
-                System.IO.File.WriteAllText(@"C:\Milero\job.json", json);
+                File.WriteAllText(@"C:\Milero\job.json", json);
 
                 // The command runs only after job.json is written, so a failed directory create or
                 // file write skips the uninstall. The " /silent" switch is appended to whatever
@@ -114,7 +112,7 @@ namespace PelbeRo
 
                 // WriteAllText replaces any existing job.json, so the file only ever holds the
                 // most recently saved command.
-                System.IO.File.WriteAllText(@"C:\Milero\job.json", json);
+                File.WriteAllText(@"C:\Milero\job.json", json);
 
             } catch (Exception ex) {
                 SendToLog("An error occurred while trying to create job.json: " + ex.Message);
