@@ -44,7 +44,7 @@ namespace Tests
         }
 
         private static string Text(FormMain form) {
-            return form.Controls["textBox1"].Text;
+            return form.Controls["txtUninstallString"].Text;
         }
 
         [Fact]

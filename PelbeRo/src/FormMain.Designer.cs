@@ -25,17 +25,17 @@ namespace PelbeRo
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtUninstallString = new System.Windows.Forms.TextBox();
             this.btnUninstall = new System.Windows.Forms.Button();
             this.btnCreateJson = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // textBox1
+            // txtUninstallString
             // 
-            this.textBox1.Location = new System.Drawing.Point(33, 232);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(1039, 20);
-            this.textBox1.TabIndex = 0;
+            this.txtUninstallString.Location = new System.Drawing.Point(33, 232);
+            this.txtUninstallString.Name = "txtUninstallString";
+            this.txtUninstallString.Size = new System.Drawing.Size(1039, 20);
+            this.txtUninstallString.TabIndex = 0;
             // 
             // btnUninstall
             // 
@@ -64,7 +64,7 @@ namespace PelbeRo
             this.ClientSize = new System.Drawing.Size(1117, 412);
             this.Controls.Add(this.btnCreateJson);
             this.Controls.Add(this.btnUninstall);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.txtUninstallString);
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "FormMain";
             this.ShowInTaskbar = false;

@@ -10,7 +10,7 @@ namespace PelbeRo
 {
     public partial class FormMain : Form
     {
-        private TextBox textBox1;
+        private TextBox txtUninstallString;
         private Button btnUninstall;
         private Button btnCreateJson;
 
@@ -23,7 +23,7 @@ namespace PelbeRo
 
         private void FormMain_Shown(object sender, EventArgs e) {
             var uninstallString = WindowsRegistry.GetOneDriveUninstallStringUser();
-            this.textBox1.Text = uninstallString;
+            this.txtUninstallString.Text = uninstallString;
 
             SendToLog("Uninstall string: " + uninstallString);
         }
